@@ -25,6 +25,7 @@ public class ScoreScript : MonoBehaviour {
     {
         Debug.Log("START instance:" + myInstance + " count:" + startCount);
         startCount++;
+        scoreValue = 0;
     }
 
     // Update is called once per frame

@@ -15,10 +15,10 @@ public class timer : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        // Time.time stops while timeScale is 0. For example, 125.7 s gives 2 and 5, shown as
-        // "02:05".
-        minutes = (int)(Time.time / 60f);
-        seconds = (int)(Time.time % 60f);
+        // Time.timeSinceLevelLoad stops while timeScale is 0. For example, 125.7 s gives 2 and 5,
+        // shown as "02:05".
+        minutes = (int)(Time.timeSinceLevelLoad / 60f);
+        seconds = (int)(Time.timeSinceLevelLoad % 60f);
         timerText.text = minutes.ToString("00") + ":" + seconds.ToString("00");
         
     }

@@ -31,6 +31,7 @@ namespace UnityEngine.SceneManagement
         public static void LoadScene(int sceneBuildIndex)
         {
             activeScene = new Scene { buildIndex = sceneBuildIndex };
+            Time.timeSinceLevelLoad = 0;
             buildScenes[sceneBuildIndex]();
         }
     }

@@ -103,7 +103,7 @@ public class Terrain
 
 public static class Time
 {
-    public static float deltaTime, time, smoothDeltaTime, timeScale = 1;
+    public static float deltaTime, timeSinceLevelLoad, smoothDeltaTime, timeScale = 1;
 }
 
 public static class Input
@@ -132,7 +132,7 @@ public static class Engine
     public static void RunFrame(float seconds)
     {
         Time.deltaTime = Time.smoothDeltaTime = seconds * Time.timeScale;
-        Time.time += Time.deltaTime;
+        Time.timeSinceLevelLoad += Time.deltaTime;
         var components = SceneManager.GetActiveScene().GetRootGameObjects().SelectMany(o => o.components).ToList();
         foreach (var behaviour in components.OfType<MonoBehaviour>())
         {

@@ -3,16 +3,13 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// One class: the tests share static state and must not run in parallel.
 public class GameTests
 {
     public GameTests()
     {
-        Time.time = 0;
         Time.timeScale = 1;
         Input.buttons.Clear();
         Input.axes.Clear();
-        ScoreScript.scoreValue = 0;
         Application.isPlaying = true;
         Terrain.activeTerrain = new Terrain { height = (x, z) => z > 100 ? 50 : 0 };
         SceneManager.buildScenes = new System.Action[] { null, () => { }, () => { } };
@@ -68,6 +65,7 @@ public class GameTests
         ship.AddComponent<Collider>();
         var score = new GameObject("Score").AddComponent<Text>();
         score.gameObject.AddComponent<ScoreScript>();
+        ScoreScript.scoreValue = 5;
         new GameObject("Bare").AddComponent<ScoreScript>();
         Run(70);
         ship.transform.position = new Vector3(0, 0, 0);
@@ -80,7 +78,7 @@ public class GameTests
     {
         var text = new GameObject("Timer").AddComponent<Text>();
         text.gameObject.AddComponent<timer>();
-        Time.time = 125;
+        Time.timeSinceLevelLoad = 125;
         Run(42);
         Assert.Equal("02:05", text.text);
     }
@@ -91,10 +89,10 @@ public class GameTests
         new GameObject("Pause").AddComponent<PauseScript>();
         new GameObject("PlayButton");
         Run(10);
-        Assert.Equal(1f / 60, Time.time);
+        Assert.Equal(1f / 60, Time.timeSinceLevelLoad);
         Input.buttons.Add("Fire1");
         Run(2);
-        Assert.True(Time.time > 1f / 60);
+        Assert.True(Time.timeSinceLevelLoad > 1f / 60);
         Assert.Null(GameObject.Find("PlayButton"));
     }
 
